@@ -1,0 +1,112 @@
+using CDPShared;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Test helpers: a fresh Circle service state and settings for each test, private members by name,
+/// and a message loop in which every modal window is handed to the test or answered.
+/// </summary>
+static class Ui
+{
+    const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+    public static void Fresh()
+    {
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Dir());
+        CircleViewer.Properties.Settings.Default.DefaultCircleId = "";
+        CircleViewer.Properties.Settings.Default.DefaultTopicId = "";
+    }
+
+    public static string Dir()
+    {
+        return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+    }
+
+    public static string Write(string dir, string name, byte[] data)
+    {
+        string path = Path.Combine(dir, name);
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        File.WriteAllBytes(path, data);
+        return path;
+    }
+
+    public static CDPWorker ReadyWorker()
+    {
+        var cdp = new CDPWorker();
+        Assert.True(SpinWait.SpinUntil(() => cdp.Ready, 10000));
+        return cdp;
+    }
+
+    public static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Private).GetValue(o);
+
+    public static void Set(object o, string field, object value) => o.GetType().GetField(field, Private).SetValue(o, value);
+
+    public static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Private).Invoke(o, args);
+
+    public static void Click(object o, string method) => Call(o, method, null, EventArgs.Empty);
+
+    public static DragEventArgs Drop(params string[] paths) =>
+        new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+
+    public static async Task Until(Func<bool> done)
+    {
+        for (int i = 0; i < 100 && !done(); i++)
+            await Task.Delay(100);
+        Assert.True(done());
+    }
+
+    /// <summary>
+    /// Runs main's message loop until script ends. Each modal form that opens is handed once to
+    /// onModal (or closed); a message box is answered Yes and its text returned.
+    /// </summary>
+    public static List<string> Run(Form main, Func<Task> script, Action<Form> onModal = null)
+    {
+        var messages = new List<string>();
+        var seen = new HashSet<Form>();
+        Exception error = null;
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToList())
+            {
+                var text = f.GetType().GetField("msgbox_text", Private)?.GetValue(f);
+                if (text != null)
+                {
+                    messages.Add((string)text);
+                    f.DialogResult = DialogResult.Yes;
+                    continue;
+                }
+                try
+                {
+                    (onModal ?? (m => m.Close()))(f);
+                }
+                catch (Exception x)
+                {
+                    error ??= x;
+                    f.Close();
+                }
+            }
+        };
+        main.Shown += async (s, e) =>
+        {
+            timer.Start();
+            try
+            {
+                await script();
+            }
+            catch (Exception x)
+            {
+                error ??= x;
+            }
+            main.Close();
+        };
+        Application.Run(main);
+        timer.Dispose();
+        if (error != null)
+            ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
+        return messages;
+    }
+}
