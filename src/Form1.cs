@@ -116,6 +116,8 @@ namespace CircleViewer {
                     // LoadTopicList always lists the same id.
                     Properties.Settings.Default.DefaultTopicId = "87654321-a314-4202-b959-c981a6bc3c24";
                     Properties.Settings.Default.Save();
+                    _cdp.DefaultCircleId = info.CircleId;
+                    _cdp.DefaultTopicId = Properties.Settings.Default.DefaultTopicId;
                     tsddCircle.Text = info.CircleName;
                     tsddTopic.Text = "General";
                     LoadTopicList();
@@ -223,6 +225,7 @@ namespace CircleViewer {
             // tmp1A2B.mp4. WriteAllBytes then creates that new name.
             tfName = Path.ChangeExtension(tfName, extention);
             File.WriteAllBytes(tfName, buf);
+            _toDelete.Add(tfName);
             wmpViewer.URL = tfName;
             wmpViewer.Visible = true;
             wmpViewer.Dock = DockStyle.Fill;
@@ -381,6 +384,7 @@ namespace CircleViewer {
             tsddTopic.DropDownItems.Clear();
             var lti = await _cdp.EnumTopics(Properties.Settings.Default.DefaultCircleId);
             if(lti == null) return;
+            tsddTopic.Visible = true;
 
             foreach(var info in lti) {
                 // Only private topics and the fixed default topic are offered.
@@ -391,6 +395,7 @@ namespace CircleViewer {
                     tsi.Click += (object o, EventArgs args) => {
                         Properties.Settings.Default.DefaultTopicId = info.TopicId;
                         Properties.Settings.Default.Save();
+                        _cdp.DefaultTopicId = info.TopicId;
                         tsddTopic.Text = info.TopicName;
                     };
                     tsddTopic.DropDownItems.Add(tsi);

@@ -33,6 +33,20 @@ static class Ui
         return path;
     }
 
+    /// <summary>
+    /// Writes dir/name and its protected copy for the group's General topic; returns the copy's path.
+    /// </summary>
+    public static string Protect(CDPWorker cdp, string circleId, string dir, string name, byte[] data)
+    {
+        string path = Write(dir, name, data);
+        return Write(dir, name + ".cir", Wait(() => cdp.EncryptFile(circleId, "87654321-a314-4202-b959-c981a6bc3c24", path)));
+    }
+
+    /// <summary>
+    /// Waits for an async call away from the UI thread's context, which no loop may be serving.
+    /// </summary>
+    public static T Wait<T>(Func<Task<T>> call) => Task.Run(call).Result;
+
     public static CDPWorker ReadyWorker()
     {
         var cdp = new CDPWorker();
@@ -60,9 +74,9 @@ static class Ui
 
     /// <summary>
     /// Runs main's message loop until script ends. Each modal form that opens is handed once to
-    /// onModal (or closed); a message box is answered Yes and its text returned.
+    /// onModal; a message box is answered Yes and its text returned.
     /// </summary>
-    public static List<string> Run(Form main, Func<Task> script, Action<Form> onModal = null)
+    public static List<string> Run(Form main, Func<Task> script, Func<Form, Task> onModal = null)
     {
         var messages = new List<string>();
         var seen = new HashSet<Form>();
@@ -79,15 +93,18 @@ static class Ui
                     f.DialogResult = DialogResult.Yes;
                     continue;
                 }
-                try
+                f.BeginInvoke(new Action(async () =>
                 {
-                    (onModal ?? (m => m.Close()))(f);
-                }
-                catch (Exception x)
-                {
-                    error ??= x;
-                    f.Close();
-                }
+                    try
+                    {
+                        await onModal(f);
+                    }
+                    catch (Exception x)
+                    {
+                        error ??= x;
+                        f.Close();
+                    }
+                }));
             }
         };
         main.Shown += async (s, e) =>

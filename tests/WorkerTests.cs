@@ -18,11 +18,7 @@ public class WorkerTests
         _circle = _cdp.API.CreateCircle("Team", "").Result;
     }
 
-    string Protect(string name, byte[] data)
-    {
-        string path = Ui.Write(_dir, name, data);
-        return Ui.Write(_dir, name + ".cir", _cdp.EncryptFile(_circle.CircleId, General, path).Result);
-    }
+    string Protect(string name, byte[] data) => Ui.Protect(_cdp, _circle.CircleId, _dir, name, data);
 
     List<MessageInfo> Messages() => _cdp.API.EnumMessages(_circle.CircleId, General).Result;
 
