@@ -1,4 +1,5 @@
 using CDPShared;
+using System.Collections.Concurrent;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using Xunit;
@@ -12,6 +13,41 @@ using Xunit;
 static class Ui
 {
     const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+    static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+    static Ui()
+    {
+        var thread = new Thread(() => { foreach (Action a in Work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+    }
+
+    /// <summary>
+    /// Runs make on the one thread that every window is made and shown on: Mono's WinForms posts each
+    /// await's continuation to the thread that first used it.
+    /// </summary>
+    public static T OnUi<T>(Func<T> make)
+    {
+        T result = default;
+        Exception error = null;
+        using var done = new ManualResetEventSlim();
+        Work.Add(() =>
+        {
+            try
+            {
+                result = make();
+            }
+            catch (Exception x)
+            {
+                error = x;
+            }
+            done.Set();
+        });
+        done.Wait();
+        if (error != null)
+            ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
+        return result;
+    }
 
     public static void Fresh()
     {
@@ -74,11 +110,13 @@ static class Ui
 
     /// <summary>
     /// Runs main's message loop until script ends. Each modal form that opens is handed once to
-    /// onModal; a message box is answered Yes and its text returned.
+    /// onModal; a message box is answered Yes and its text kept in Messages, which is returned.
     /// </summary>
-    public static List<string> Run(Form main, Func<Task> script, Func<Form, Task> onModal = null)
+    public static List<string> Messages;
+
+    public static List<string> Run(Form main, Func<Task> script, Func<Form, Task> onModal = null) => OnUi(() =>
     {
-        var messages = new List<string>();
+        var messages = Messages = new List<string>();
         var seen = new HashSet<Form>();
         Exception error = null;
         var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -123,7 +161,7 @@ static class Ui
         Application.Run(main);
         timer.Dispose();
         if (error != null)
-            ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
+            ExceptionDispatchInfo.Capture(error).Throw();
         return messages;
-    }
+    });
 }

@@ -18,7 +18,7 @@ public class ViewAndProtectTests
         Ui.Fresh();
         _cdp = Ui.ReadyWorker();
         _circle = _cdp.API.CreateCircle("Team", "").Result;
-        _form = new Form1();
+        _form = Ui.OnUi(() => new Form1());
     }
 
     string Protect(string name, byte[] data) => Ui.Protect(_cdp, _circle.CircleId, _dir, name, data);
@@ -155,7 +155,7 @@ public class ViewAndProtectTests
         _cdp.API.RemoveMember(_circle.CircleId, _cdp.API.EnumCircleMembers(_circle.CircleId).Result[0].ProfileId).Wait();
         string png = Ui.Write(_dir, "a.png", Png());
 
-        var dlg = new SecureFileDlg(Ui.ReadyWorker());
+        var dlg = Ui.OnUi(() => new SecureFileDlg(Ui.ReadyWorker()));
         Ui.Run(dlg, async () =>
         {
             Ui.Call(dlg, "pnDropArea_DragDrop", null, Ui.Drop(png));
@@ -170,7 +170,7 @@ public class ViewAndProtectTests
         string cir = Protect("photo.png", Png());
         string details = null;
 
-        Ui.Run(new Form(), async () =>
+        Ui.Run(Ui.OnUi(() => new Form()), async () =>
         {
             new DetailsCmd().Display(cir.Replace(".cir", ".CIR.png"));
             new DetailsCmd().Display(cir);

@@ -14,6 +14,7 @@ namespace Syncfusion.WinForms.DataGrid
         {
             AutoGenerateColumns = false;
             ReadOnly = true;
+            AllowUserToAddRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         }
 
