@@ -93,6 +93,7 @@ namespace CircleViewer {
             // group.
             _cdp.DefaultTopicId = Properties.Settings.Default.DefaultTopicId;
             tsddTopic.Text = ti.TopicName;
+            LoadTopicList();
         }
 
         private async Task LoadCircleList() {

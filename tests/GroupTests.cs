@@ -156,6 +156,7 @@ public class GroupTests
             await Ui.Until(() => cdp.DefaultTopicId == General);
             Assert.Equal(_circle.CircleId, cdp.DefaultCircleId);
             Assert.Equal("Team", Ui.Get<ToolStripDropDownButton>(next, "tsddCircle").Text);
+            await Ui.Until(() => Ui.Get<ToolStripDropDownButton>(next, "tsddTopic").Visible);
         });
     }
 }

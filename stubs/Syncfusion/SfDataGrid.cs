@@ -27,6 +27,15 @@ namespace Syncfusion.WinForms.DataGrid
         public int PreviewRowHeight { get; set; }
 
         /// <summary>
+        /// Mono's DataGridView does not size its columns to bound rows by itself.
+        /// </summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            AutoResizeColumns();
+        }
+
+        /// <summary>
         /// The data object of the current row.
         /// </summary>
         public object SelectedItem => CurrentRow?.DataBoundItem;
