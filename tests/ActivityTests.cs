@@ -6,6 +6,9 @@ using Xunit;
 
 public class ActivityTests
 {
+    static List<string> MetaRows(Form viewMeta) =>
+        ((List<TwoStrings>)Ui.Get<DataGridView>(viewMeta, "dgMeta").DataSource).Select(r => r.Str1 + "=" + r.Str2).ToList();
+
     [Fact]
     public void ActivityListsTheDefaultGroupsMessagesAndOpensTheirDetails()
     {
@@ -13,7 +16,7 @@ public class ActivityTests
         CDPWorker cdp = Ui.ReadyWorker();
         string circleId = cdp.API.CreateCircle("Team", "").Result.CircleId;
         cdp.DefaultCircleId = CircleViewer.Properties.Settings.Default.DefaultCircleId = circleId;
-        cdp.DefaultTopicId = CircleViewer.Properties.Settings.Default.DefaultTopicId = "87654321-a314-4202-b959-c981a6bc3c24";
+        cdp.DefaultTopicId = CircleViewer.Properties.Settings.Default.DefaultTopicId = Ui.General;
         var yf = new YellowFile(Ui.Protect(cdp, circleId, Ui.Dir(), "a.png", new byte[] { 1 }));
         Ui.Wait(async () =>
         {
@@ -34,7 +37,7 @@ public class ActivityTests
         {
             if (f is ViewMetaDlg)
             {
-                details = ((List<TwoStrings>)Ui.Get<DataGridView>(f, "dgMeta").DataSource).Select(r => r.Str1 + "=" + r.Str2).ToList();
+                details = MetaRows(f);
                 f.Close();
                 return;
             }
@@ -57,7 +60,7 @@ public class ActivityTests
 
         Ui.Run(dlg, async () =>
         {
-            rows = ((List<TwoStrings>)Ui.Get<DataGridView>(dlg, "dgMeta").DataSource).Select(r => r.Str1 + "=" + r.Str2).ToList();
+            rows = MetaRows(dlg);
         });
         Assert.Equal(new[] { "Operation= FileViewed", "Message= m", "a:b=c:d", "plain=" }, rows.Skip(1));
         Assert.StartsWith("Time= ", rows[0]);

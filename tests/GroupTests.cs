@@ -6,7 +6,6 @@ using Xunit;
 
 public class GroupTests
 {
-    const string General = "87654321-a314-4202-b959-c981a6bc3c24";
     readonly CircleInfo _circle;
     readonly Form1 _form;
     readonly CDPWorker _cdp;
@@ -16,7 +15,7 @@ public class GroupTests
         Ui.Fresh();
         _circle = Ui.ReadyWorker().API.CreateCircle("Team", "").Result;
         CircleViewer.Properties.Settings.Default.DefaultCircleId = _circle.CircleId;
-        CircleViewer.Properties.Settings.Default.DefaultTopicId = General;
+        CircleViewer.Properties.Settings.Default.DefaultTopicId = Ui.General;
         _form = Ui.OnUi(() => new Form1());
         _cdp = Ui.Get<CDPWorker>(_form, "_cdp");
     }
@@ -26,11 +25,11 @@ public class GroupTests
     /// </summary>
     List<string> Run(Func<Task> script, Func<Form, Task> onModal) => Ui.Run(_form, async () =>
     {
-        await Ui.Until(() => _cdp.DefaultTopicId == General);
+        await Ui.Until(() => _cdp.DefaultTopicId == Ui.General);
         await script();
     }, onModal);
 
-    List<int> Codes() => _cdp.API.EnumMessages(_circle.CircleId, General).Result.Select(m => m.Code).ToList();
+    List<int> Codes() => _cdp.API.EnumMessages(_circle.CircleId, Ui.General).Result.Select(m => m.Code).ToList();
 
     static async Task Press(Form f, string button, string text = null, string box = null)
     {
@@ -153,7 +152,7 @@ public class GroupTests
         var cdp = Ui.Get<CDPWorker>(next, "_cdp");
         Ui.Run(next, async () =>
         {
-            await Ui.Until(() => cdp.DefaultTopicId == General);
+            await Ui.Until(() => cdp.DefaultTopicId == Ui.General);
             Assert.Equal(_circle.CircleId, cdp.DefaultCircleId);
             Assert.Equal("Team", Ui.Get<ToolStripDropDownButton>(next, "tsddCircle").Text);
             await Ui.Until(() => Ui.Get<ToolStripDropDownButton>(next, "tsddTopic").Visible);

@@ -13,6 +13,8 @@ using Xunit;
 static class Ui
 {
     const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+    /// <summary>The General topic's id, the one Form1 resets to.</summary>
+    public const string General = "87654321-a314-4202-b959-c981a6bc3c24";
     static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
 
     static Ui()
@@ -75,7 +77,7 @@ static class Ui
     public static string Protect(CDPWorker cdp, string circleId, string dir, string name, byte[] data)
     {
         string path = Write(dir, name, data);
-        return Write(dir, name + ".cir", Wait(() => cdp.EncryptFile(circleId, "87654321-a314-4202-b959-c981a6bc3c24", path)));
+        return Write(dir, name + ".cir", Wait(() => cdp.EncryptFile(circleId, General, path)));
     }
 
     /// <summary>
@@ -108,12 +110,12 @@ static class Ui
         Assert.True(done());
     }
 
+    public static List<string> Messages;
+
     /// <summary>
     /// Runs main's message loop until script ends. Each modal form that opens is handed once to
     /// onModal; a message box is answered Yes and its text kept in Messages, which is returned.
     /// </summary>
-    public static List<string> Messages;
-
     public static List<string> Run(Form main, Func<Task> script, Func<Form, Task> onModal = null) => OnUi(() =>
     {
         var messages = Messages = new List<string>();

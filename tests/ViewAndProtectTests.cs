@@ -7,7 +7,6 @@ using Xunit;
 
 public class ViewAndProtectTests
 {
-    const string General = "87654321-a314-4202-b959-c981a6bc3c24";
     readonly CDPWorker _cdp;
     readonly CircleInfo _circle;
     readonly string _dir = Ui.Dir();
@@ -42,9 +41,9 @@ public class ViewAndProtectTests
         {
             await FormReady();
             Assert.NotNull(Ui.Get<PictureBox>(_form, "pbImageViewer").Image);
-            await Ui.Until(() => _cdp.API.EnumMessages(_circle.CircleId, General).Result.Count == 2);
+            await Ui.Until(() => _cdp.API.EnumMessages(_circle.CircleId, Ui.General).Result.Count == 2);
         });
-        MessageInfo viewed = _cdp.API.EnumMessages(_circle.CircleId, General).Result[1];
+        MessageInfo viewed = _cdp.API.EnumMessages(_circle.CircleId, Ui.General).Result[1];
         Assert.Equal((int)CircleViewMessages.FileViewed, viewed.Code);
         Assert.Equal(cir, viewed.Meta["Full path"]);
     }
@@ -99,7 +98,7 @@ public class ViewAndProtectTests
         Assert.Equal(new[] { "You are not authorized to view this file." }, messages);
         // Invited back, the user sees the blocked attempt in the group.
         Assert.True(_cdp.API.Join(code).Result.Result);
-        Assert.Equal((int)CircleViewMessages.BlockedViewAttempt, _cdp.API.EnumMessages(_circle.CircleId, General).Result.Last().Code);
+        Assert.Equal((int)CircleViewMessages.BlockedViewAttempt, _cdp.API.EnumMessages(_circle.CircleId, Ui.General).Result.Last().Code);
     }
 
     [Fact]

@@ -6,7 +6,6 @@ using Xunit;
 
 public class WorkerTests
 {
-    const string General = "87654321-a314-4202-b959-c981a6bc3c24";
     readonly CDPWorker _cdp;
     readonly CircleInfo _circle;
     readonly string _dir = Ui.Dir();
@@ -20,7 +19,7 @@ public class WorkerTests
 
     string Protect(string name, byte[] data) => Ui.Protect(_cdp, _circle.CircleId, _dir, name, data);
 
-    List<MessageInfo> Messages() => _cdp.API.EnumMessages(_circle.CircleId, General).Result;
+    List<MessageInfo> Messages() => _cdp.API.EnumMessages(_circle.CircleId, Ui.General).Result;
 
     [Fact]
     public async Task ProtectedFileDecryptsToTheSameBytesAndName()
@@ -78,7 +77,7 @@ public class WorkerTests
         var yf = new YellowFile(Protect("a.png", new byte[] { 9 }));
         CircleInfo other = await _cdp.API.CreateCircle("Other", "");
         _cdp.DefaultCircleId = other.CircleId;
-        _cdp.DefaultTopicId = General;
+        _cdp.DefaultTopicId = Ui.General;
 
         await _cdp.TrackAuthorizedAccess(yf, "a.png", new Dictionary<string, string> { ["Full path"] = "/x/a.png.cir" });
         await _cdp.TrackUnauthorizedAccess(yf, "a.png.cir");
@@ -87,6 +86,6 @@ public class WorkerTests
         Assert.Equal(new[] { CircleViewMessages.FileEncrypted, CircleViewMessages.FileViewed, CircleViewMessages.BlockedViewAttempt },
             messages.Select(m => (CircleViewMessages)m.Code).ToArray());
         Assert.Equal("/x/a.png.cir", messages[1].Meta["Full path"]);
-        Assert.Empty(await _cdp.API.EnumMessages(other.CircleId, General));
+        Assert.Empty(await _cdp.API.EnumMessages(other.CircleId, Ui.General));
     }
 }
