@@ -222,6 +222,8 @@ namespace CircleViewer {
         private void ViewMedia(byte[] buf, string extention) {
             HideAllViewers();
             var tfName = Path.GetTempFileName();
+            // GetTempFileName has created the empty .tmp file, so it is deleted on close as well.
+            _toDelete.Add(tfName);
             // The written file carries the decrypted extension, e.g. tmp1A2B.tmp becomes
             // tmp1A2B.mp4. WriteAllBytes then creates that new name.
             tfName = Path.ChangeExtension(tfName, extention);

@@ -24,13 +24,21 @@ namespace CircleViewer
                     MessageBox.Show("Choose a default user group and topic first.", "Circle for Data Protection");
                     return;
                 }
-                byte[] buf = await _cdp.EncryptFile(_cdp.DefaultCircleId, _cdp.DefaultTopicId, file);
-                if (buf == null)
+                try
                 {
-                    MessageBox.Show("Unable to protect " + Path.GetFileName(file), "Circle for Data Protection");
-                    return;
+                    byte[] buf = await _cdp.EncryptFile(_cdp.DefaultCircleId, _cdp.DefaultTopicId, file);
+                    if (buf == null)
+                    {
+                        MessageBox.Show("Unable to protect " + Path.GetFileName(file), "Circle for Data Protection");
+                        return;
+                    }
+                    File.WriteAllBytes(file + ".cir", buf);
                 }
-                File.WriteAllBytes(file + ".cir", buf);
+                catch (Exception)
+                {
+                    // The file could not be read, or its .cir could not be written.
+                    MessageBox.Show("Unable to protect " + Path.GetFileName(file), "Circle for Data Protection");
+                }
             }
         }
     }

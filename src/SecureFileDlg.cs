@@ -35,6 +35,10 @@ namespace CircleViewer
                 cbTopics.Enabled = false;
                 lblDescription.Text = ci.CircleDescription;
                 List<TopicInfo> topics = await _cdp.EnumTopics(ci.CircleId);
+                // A reply for a circle that is no longer chosen is dropped; the chosen one's own reply
+                // fills the list.
+                if (cbCircles.SelectedItem != ci)
+                    return;
                 cbTopics.DataSource = topics;
                 cbTopics.DisplayMember = "TopicName";
                 cbTopics.Enabled = true;
@@ -88,8 +92,8 @@ namespace CircleViewer
         }
 
         /// <summary>
-        /// An unsupported type or a missing circle or topic only sets the status, and nothing is
-        /// written.
+        /// An unsupported type, a missing circle or topic, topics still loading, or a failure to
+        /// secure or save only sets the status, and nothing is written.
         /// </summary>
         private async Task ProcessFile (string fileName)
         {
@@ -105,20 +109,29 @@ namespace CircleViewer
 
             CircleInfo ci = (CircleInfo)cbCircles.SelectedItem;
             TopicInfo ti = (TopicInfo)cbTopics.SelectedItem;
-            if (ci == null || ti == null)
+            if (ci == null || ti == null || !cbTopics.Enabled)
             {
                 SetStatus("Select a circle and a topic first");
                 return;
             }
 
             SetStatus("Securing " + Path.GetFileName(fileName));
-            byte[] encryptedBuf = await _cdp.EncryptFile(ci.CircleId, ti.TopicId, fileName);
+            try
+            {
+                byte[] encryptedBuf = await _cdp.EncryptFile(ci.CircleId, ti.TopicId, fileName);
 
-            // The encrypted copy goes beside the original with .cir appended, so photo.jpg becomes
-            // photo.jpg.cir. An existing file of that name is overwritten.
-            string outPath = fileName + ".cir";
-            SetStatus("Saving " + Path.GetFileName(fileName));
-            File.WriteAllBytes(outPath, encryptedBuf);
+                // The encrypted copy goes beside the original with .cir appended, so photo.jpg becomes
+                // photo.jpg.cir. An existing file of that name is overwritten.
+                string outPath = fileName + ".cir";
+                SetStatus("Saving " + Path.GetFileName(fileName));
+                File.WriteAllBytes(outPath, encryptedBuf);
+            }
+            catch (Exception)
+            {
+                // A refused encryption gives no bytes, and WriteAllBytes throws for it too.
+                SetStatus("Unable to secure " + Path.GetFileName(fileName));
+                return;
+            }
             lblStatus.Invoke(new MethodInvoker(() => { lblStatus.Text = "Idle " + Path.GetFileName(fileName); }));
             SetStatus("Idle");
         }
@@ -138,7 +151,7 @@ namespace CircleViewer
 
         private async void bnBrowse_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
+            using OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = "Supported Files(*.jpg; *.jpeg; *.gif; *.bmp; *.png; *.pdf; *.mp4)|*.jpg; *.jpeg; *.gif; *.bmp; *.png; *.pdf; *.mp4";
 
             // Only one file can be chosen, since Multiselect is left at its default of off.

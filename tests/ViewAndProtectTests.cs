@@ -79,6 +79,7 @@ public class ViewAndProtectTests
             Assert.Equal(new byte[] { 0, 0, 0, 24 }, File.ReadAllBytes(temp));
         });
         Assert.False(File.Exists(temp));
+        Assert.False(File.Exists(Path.ChangeExtension(temp, ".tmp")));
     }
 
     [Fact]
@@ -107,6 +108,8 @@ public class ViewAndProtectTests
         string png = Ui.Write(_dir, "a.png", Png());
         string pdf = Ui.Write(_dir, "sub/b.PDF", new byte[] { 1 });
         string txt = Ui.Write(_dir, "c.txt", new byte[] { 2 });
+        // A .cir that cannot be written fails that file alone.
+        Directory.CreateDirectory(Ui.Write(_dir, "d.png", Png()) + ".cir");
 
         List<string> messages = Ui.Run(_form, async () =>
         {
@@ -119,7 +122,7 @@ public class ViewAndProtectTests
             Ui.Call(_form, "CommonDragOver", Ui.Drop(_dir));
             await (Task)Ui.Call(_form, "ProtectFiles", (List<string>)null);
         });
-        Assert.Equal(new[] { "Choose a default user group and topic first." }, messages.Distinct());
+        Assert.Equal(new[] { "Choose a default user group and topic first.", "Unable to protect d.png" }, messages.Distinct());
         Assert.Equal(new byte[] { 1 }, Convert.FromBase64String(Ui.Wait(() => _cdp.Decrypt(pdf + ".cir")).DecryptedData));
         Assert.True(File.Exists(png + ".cir"));
         Assert.False(File.Exists(txt + ".cir"));
@@ -130,6 +133,8 @@ public class ViewAndProtectTests
     {
         string png = Ui.Write(_dir, "in/a.png", Png());
         string txt = Ui.Write(_dir, "b.txt", new byte[] { 2 });
+        string locked = Ui.Write(_dir, "c.png", Png());
+        Directory.CreateDirectory(locked + ".cir");
 
         Ui.Run(_form, async () =>
         {
@@ -140,6 +145,8 @@ public class ViewAndProtectTests
             Ui.Call(f, "pnDropArea_DragDrop", null, Ui.Drop(txt));
             Assert.Equal("File type not supported", Ui.Get<Label>(f, "lblStatus").Text);
             await Ui.Until(() => Ui.Get<ComboBox>(f, "cbTopics").Enabled);
+            Ui.Call(f, "pnDropArea_DragDrop", null, Ui.Drop(locked));
+            await Ui.Until(() => Ui.Get<Label>(f, "lblStatus").Text == "Unable to secure c.png");
             Ui.Call(f, "pnDropArea_DragDrop", null, Ui.Drop(Path.GetDirectoryName(png)));
             await Ui.Until(() => File.Exists(png + ".cir"));
             f.Close();

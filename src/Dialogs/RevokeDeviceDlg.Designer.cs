@@ -45,7 +45,6 @@ namespace CircleViewer.Dialogs
             // bnRevoke
             // 
             bnRevoke.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            bnRevoke.DialogResult = DialogResult.Cancel;
             bnRevoke.Location = new Point(202, 6);
             bnRevoke.Name = "bnRevoke";
             bnRevoke.Size = new Size(75, 23);
