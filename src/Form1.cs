@@ -45,7 +45,7 @@ namespace CircleViewer {
         private void Form1_Load(object sender, EventArgs e) {
         }
 
-        private async void OnConnectionStatuChanged(bool bNewStatus) {
+        private async void OnConnectionStatusChanged(bool bNewStatus) {
             if(bNewStatus) {
                 tssConnectionStatus.Text = "Connected";
                 // The file from the command line opens only once a connection exists and nothing
@@ -73,7 +73,7 @@ namespace CircleViewer {
             // including the one back to not ready.
             if(_bCurrentStatus != _cdp.Ready) {
                 _bCurrentStatus = _cdp.Ready;
-                OnConnectionStatuChanged(_bCurrentStatus);
+                OnConnectionStatusChanged(_bCurrentStatus);
                 OnReady();
             }
         }
@@ -219,14 +219,14 @@ namespace CircleViewer {
             pbImageViewer.Image = Image.FromStream(new MemoryStream(buf));
         }
 
-        private void ViewMedia(byte[] buf, string extention) {
+        private void ViewMedia(byte[] buf, string extension) {
             HideAllViewers();
             var tfName = Path.GetTempFileName();
             // GetTempFileName has created the empty .tmp file, so it is deleted on close as well.
             _toDelete.Add(tfName);
             // The written file carries the decrypted extension, e.g. tmp1A2B.tmp becomes
             // tmp1A2B.mp4. WriteAllBytes then creates that new name.
-            tfName = Path.ChangeExtension(tfName, extention);
+            tfName = Path.ChangeExtension(tfName, extension);
             File.WriteAllBytes(tfName, buf);
             _toDelete.Add(tfName);
             wmpViewer.URL = tfName;
