@@ -19,7 +19,7 @@ namespace CircleViewer {
         private List<string> _fList = null;
 
         public Form1() {
-            using(var l = LogMethod.Log(MethodBase.GetCurrentMethod().ReflectedType.Name)) {
+            using(LogMethod.Log(MethodBase.GetCurrentMethod().ReflectedType.Name)) {
                 _cdp = new CDPWorker();
                 var nArgs = Environment.GetCommandLineArgs();
                 foreach(var i in nArgs.Select((name, i) => new {Value = name, Index = i})) {
@@ -128,7 +128,7 @@ namespace CircleViewer {
         }
 
         private async void ViewFileAsync(string fileToLoad) {
-            using(var l = LogMethod.Log(MethodBase.GetCurrentMethod().ReflectedType.Name)) {
+            using(LogMethod.Log(MethodBase.GetCurrentMethod().ReflectedType.Name)) {
                 _viewingFile = fileToLoad;
                 YellowFile yf = new YellowFile(_viewingFile);
                 CircleSDK.Model.DecryptReply result = null;
@@ -192,7 +192,7 @@ namespace CircleViewer {
         }
 
         private async Task DoTrackingStuff(YellowFile yf, string fileName, string sourcePath) {
-            using(var l = LogMethod.Log(MethodBase.GetCurrentMethod().ReflectedType.Name)) {
+            using(LogMethod.Log(MethodBase.GetCurrentMethod().ReflectedType.Name)) {
                 try {
                     var meta = new Dictionary<string, string>();
                     meta["Full path"] = sourcePath;
@@ -313,7 +313,7 @@ namespace CircleViewer {
         private async Task ProtectFiles(List<string> lFiles) {
             List<string> toProcess = new List<string>();
 
-            foreach(var f in _fList) {
+            foreach(var f in lFiles) {
                 var ext = Path.GetExtension(f);
                 // The extension is lowercased before the lookup in Constants.SupportedFiles.
                 if(Constants.SupportedFiles.Contains(ext.ToLower())) {

@@ -76,9 +76,6 @@ namespace CircleViewer
         }
         private async void pnDropArea_DragDrop(object sender, DragEventArgs e)
         {
-            CircleInfo ci = (CircleInfo)cbCircles.SelectedItem;
-            TopicInfo ti = (TopicInfo)cbTopics.SelectedItem;
-
             string[] Paths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             // Each dropped path is tested both as a file and as a folder. Paths that are neither
             // are skipped.

@@ -115,12 +115,12 @@ public class ViewAndProtectTests
         {
             await FormReady();
             Ui.Call(_form, "CommonDragOver", Ui.Drop(_dir));
-            await (Task)Ui.Call(_form, "ProtectFiles", (List<string>)null);
+            await (Task)Ui.Call(_form, "ProtectFiles", Ui.Get<List<string>>(_form, "_fList"));
             Assert.False(File.Exists(png + ".cir"));
 
             Ui.Get<ToolStripDropDownButton>(_form, "tsddCircle").DropDownItems[0].PerformClick();
             Ui.Call(_form, "CommonDragOver", Ui.Drop(_dir));
-            await (Task)Ui.Call(_form, "ProtectFiles", (List<string>)null);
+            await (Task)Ui.Call(_form, "ProtectFiles", Ui.Get<List<string>>(_form, "_fList"));
         });
         Assert.Equal(new[] { "Choose a default user group and topic first.", "Unable to protect d.png" }, messages.Distinct());
         Assert.Equal(new byte[] { 1 }, Convert.FromBase64String(Ui.Wait(() => _cdp.Decrypt(pdf + ".cir")).DecryptedData));
